@@ -254,7 +254,8 @@ namespace ZenviRen
         //修改时间:2007-10-7
         public static int GetInt(string Str)
         {
-            // Non-digit characters are dropped by FindNumber, so "No.12a" gives 12.
+            // Non-digit characters are dropped by FindNumber, so "No12a" gives 12; "No.12a" gives 0,
+            // since FindNumber drops everything from the first '.' on.
             Str = FindNumber(ToDBC(Str)).ToString();
             if (Str.Trim() == "")
             {
@@ -360,7 +361,8 @@ namespace ZenviRen
                                 Result = Result + Str.Substring(i, 1);
                             }
                         }
-                        Result = "-" + Result;
+                        if (Result != null)
+                            Result = "-" + Result;
                     }
                     else
                     {
@@ -378,8 +380,8 @@ namespace ZenviRen
             {
                 Result = "0";
             }
-            // Text that contains no digits, or starts with '.', leaves Result null and so yields
-            // 0.
+            // Text that contains no digits, a lone "-" among it, or starts with '.', leaves Result
+            // null and so yields 0.
             if (Result == null)
             {
                 Result = "0";
