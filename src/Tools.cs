@@ -380,8 +380,8 @@ namespace ZenviRen
             {
                 Result = "0";
             }
-            // Text that contains no digits, a lone "-" among it, or starts with '.', leaves Result
-            // null and so yields 0.
+            // Text that contains no digits (a "-" with none after it too), or starts with '.',
+            // leaves Result null and so yields 0.
             if (Result == null)
             {
                 Result = "0";
