@@ -131,9 +131,9 @@ namespace ZenviRen
             bool Result = false;
             if (IP != null && IP.Trim() != "")
             {
-                // This pattern is not anchored; the split into exactly four parts and the 255
-                // limit below narrow it to a dotted quad.
-                Result = Regex.IsMatch(IP, @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}");
+                // The pattern is anchored, so text around a dotted quad (a port, say) fails here
+                // instead of reaching Convert.ToInt32; the 255 limit below finishes the check.
+                Result = Regex.IsMatch(IP, @"^\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}$");
                 if (Result == true)
                 {
                     string[] s = IP.Split('.');

@@ -75,6 +75,7 @@ namespace ZenviRen.Tests
             Assert.False(Tools.IsIP("256.0.10.1"));
             Assert.False(Tools.IsIP("1.2.3.4.5"));
             Assert.False(Tools.IsIP("a.b.c.d"));
+            Assert.False(Tools.IsIP("1.2.3.4:80"));
             Assert.False(Tools.IsIP(""));
 
             Assert.Equal(16909060L, Tools.GetIPLong("1.2.3.4"));
