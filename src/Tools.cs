@@ -696,9 +696,8 @@ namespace ZenviRen
             bool Result = false;
             if (!(Str == null || Str.Trim() == ""))
             {
-                // The pattern is not anchored, so any text that contains at least one digit
-                // matches.
-                Result = Regex.IsMatch(Str, @"(\d{1,9})((\,\d{1,9})*)");
+                // The pattern is anchored, so the whole text must be numbers separated by commas.
+                Result = Regex.IsMatch(Str, @"^(\d{1,9})((\,\d{1,9})*)$");
             }
             return Result;
         }//END

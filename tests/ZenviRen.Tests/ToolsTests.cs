@@ -43,7 +43,7 @@ namespace ZenviRen.Tests
             Assert.Equal(0m, Tools.GetDecimal(DBNull.Value));
 
             Assert.True(Tools.StrIntArray("1,22,333"));
-            Assert.True(Tools.StrIntArray("a1"));
+            Assert.False(Tools.StrIntArray("a1"));
             Assert.False(Tools.StrIntArray("abc"));
             Assert.False(Tools.StrIntArray(" "));
         }
