@@ -712,9 +712,9 @@ namespace ZenviRen
         public static Encoding GetFileEncoding(string Path)
         {
             Encoding ResultType = Encoding.Default;
-            // File.Open with only a mode asks for read-write access and no sharing, so a read-only
-            // file or one held open elsewhere makes this call throw.
-            Stream F = File.Open(Path, FileMode.Open);
+            // Only read access is asked for, and others may keep the file open meanwhile, so a
+            // read-only file or one held open elsewhere can still be read.
+            Stream F = File.Open(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             F.Position = 0;
             int f0; int f1; int f2; int f3;
             f0 = 0; f1 = 0; f2 = 0; f3 = 0;

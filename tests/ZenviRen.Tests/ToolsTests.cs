@@ -191,6 +191,10 @@ namespace ZenviRen.Tests
                 Assert.Equal(Encoding.UTF32, encodingOf(new byte[] { 0xFF, 0xFE, 0x00, 0x00, 0x61, 0x00, 0x00, 0x00 }));
                 Assert.Equal(Encoding.Default, encodingOf(new byte[] { 0x61, 0x62 }));
                 Assert.Equal(Encoding.Default, encodingOf(new byte[0]));
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    Assert.Equal(Encoding.Default, Tools.GetFileEncoding(path));
+                }
             }
             finally
             {
