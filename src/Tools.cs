@@ -638,10 +638,10 @@ namespace ZenviRen
                         c[i] = (char)12288;
                         continue;
                     }
-                    // Characters below 127 are shifted up by 65248, e.g. 'A' (65) becomes 65313;
+                    // Characters 33 to 126 are shifted up by 65248, e.g. 'A' (65) becomes 65313;
                     // the plain space goes to 12288 instead, since 32 + 65248 is not the
-                    // full-width space.
-                    if (c[i] < 127)
+                    // full-width space, and control characters such as tabs stay as they are.
+                    if (c[i] > 32 && c[i] < 127)
                         c[i] = (char)(c[i] + 65248);
                 }
                 return new string(c);
