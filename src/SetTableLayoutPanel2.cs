@@ -59,7 +59,7 @@ namespace ZenviRen
             t.RowStyles.Add(new RowStyle(SizeType.Absolute, 25));
             t.RowStyles.Add(new RowStyle(SizeType.AutoSize, 20));
             t.RowStyles.Add(new RowStyle(SizeType.Absolute, 30));
-            zhong(dt);
+            SetCells(dt);
             // Centring runs after the cells are filled so ClientSize reflects the content. For
             // example, a parent 800 wide and a panel 600 wide give x = 100.
             int x = t.Parent.Width / 2 - t.ClientSize.Width / 2;
@@ -73,7 +73,7 @@ namespace ZenviRen
         /// 创建表格内容
         /// </summary>
         /// <param name="dt">数据源</param>
-        private void zhong(DataTable dt)
+        private void SetCells(DataTable dt)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -183,7 +183,7 @@ namespace ZenviRen
                     // An empty box counts as -1, so it matches only when the expected value is -1.
                     int tValue = string.IsNullOrEmpty(c.Text) ? -1 : Tools.GetInt(c.Text);
                     // a counts answer boxes in control order. It must line up with the data rows,
-                    // as zhong adds exactly one box per row in order.
+                    // as SetCells adds exactly one box per row in order.
                     int dValue = Convert.ToInt32(dataSourse.Rows[a]["Value"]);
                     if (tValue == dValue)
                     {
