@@ -127,7 +127,6 @@ namespace ZenviRen
 
         private void t_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
         {
-            Control c = ((TableLayoutPanel)sender).GetControlFromPosition(e.Column, e.Row);
             // Only middle rows of even columns are shaded. The 1-pixel inset keeps the single cell
             // borders visible.
             if (e.Row > 0 && e.Row < ((TableLayoutPanel)sender).RowCount - 1 && e.Column % 2 == 0)
@@ -219,7 +218,7 @@ namespace ZenviRen
             result.Wrong = w;
             // The share is rounded to two places. For example, 7 right of 9 gives 0.78. With no
             // rows, r + w is zero and the division throws.
-            result.Scale = decimal.Parse(((decimal)r / (decimal)(r + w)).ToString("f2"));
+            result.Scale = decimal.Parse(((decimal)r / (r + w)).ToString("f2"));
             t.Visible = true;
             return result;
         } 
