@@ -837,12 +837,11 @@ namespace ZenviRen
         #region 返回一个月的最小天数
         public static DateTime GetMonthMinDay(DateTime now)
         {
-            int Day = Days(now.Year, now.Month);
             int NowDay = now.Day;
 
-            // The first term is always 0, so this moves back NowDay - 1 days: day 17 moves back 16
-            // days to day 1, with the time of day kept.
-            return now.AddDays((NowDay - NowDay) - (NowDay - 1));
+            // This moves back NowDay - 1 days: day 17 moves back 16 days to day 1, with the time of
+            // day kept.
+            return now.AddDays(1 - NowDay);
         }//End
         #endregion
         #region 每月的最大天数
