@@ -289,7 +289,7 @@ namespace ZenviRen
         public static bool IsNumber(string Str)
         {
             bool Result = false;
-            if (Str != null && Str.Trim() != "" && Str.Trim() != "")
+            if (Str != null && Str.Trim() != "")
             {
                 Str = Str.Trim(); //先把字符串左右两端的空格去掉再判断
                 if (Str.Length > 0) //如果字符串的长度大于0进行下一步
