@@ -700,7 +700,7 @@ namespace ZenviRen
                             }
                             else
                             {
-                                d = ra.Next(10, 100); ;
+                                d = ra.Next(10, 100);
                             }
                             GR += d;
                             if (j == 0)
